@@ -1,0 +1,11 @@
+using System;
+namespace clientremote
+{
+	public class client : MarshalByRefObject
+	{
+		public void OnNumberChanged(int number)
+		{
+			Console.WriteLine("Number: " + number);
+		}
+	}
+}
